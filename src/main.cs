@@ -310,7 +310,7 @@ namespace 沉淀基金清理系统
             // Only the plain-text form is read back, so the help panel loses the manual's
             // formatting and images.
             IDataObject IDa = Clipboard.GetDataObject();
-           richTextBox1.Text = IDa.GetData(DataFormats.Text).ToString();
+           richTextBox1.Text = IDa.GetData(DataFormats.UnicodeText).ToString();
             // Close and Quit run only when every step above succeeds; the Word process stays open
             // until Quit is called.
             oDoc.Close(ref oMissing, ref oMissing, ref oMissing);
@@ -345,6 +345,7 @@ namespace 沉淀基金清理系统
 
         private void 结存明细表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            panel1.Visible = false;
             jiecunmingxiluru jcmx = new jiecunmingxiluru();
             jcmx.MdiParent = this;
             jcmx.Show();
@@ -352,6 +353,7 @@ namespace 沉淀基金清理系统
 
         private void 基金明细查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            panel1.Visible = false;
             mingxichaxun jjcz = new mingxichaxun();
             jjcz.MdiParent = this;
             jjcz.Show();
@@ -359,6 +361,7 @@ namespace 沉淀基金清理系统
 
         private void 基金结存查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            panel1.Visible = false;
             jiecunchaxun jccz = new jiecunchaxun();
             jccz.MdiParent = this;
             jccz.Show();
