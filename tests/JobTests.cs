@@ -183,6 +183,9 @@ public class JobTests : IDisposable
         Assert.True(text.Visible);
         Assert.StartsWith("沉淀基金清理系统使用手册", text.Text);
         Assert.Contains("数据报盘", text.Text);
+
+        Open("结存明细表ToolStripMenuItem_Click");
+        Assert.False(Get<Panel>(main, "panel1").Visible);
     }
 
     /// <summary>在表中为区县1、2各存一行，文字列都是"1"</summary>

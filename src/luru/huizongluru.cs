@@ -535,7 +535,6 @@ namespace 沉淀基金清理系统.luru
 			this.label2.Text = "区县：";
 			base.AutoScaleDimensions = new SizeF(6f, 12f);
 			base.AutoScaleMode = AutoScaleMode.Font;
-			this.AutoSize = true;
 			base.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			base.ClientSize = new Size(1028, 780);
 			base.ControlBox = false;
