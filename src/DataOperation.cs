@@ -87,7 +87,7 @@ namespace 沉淀基金清理系统
         /// <summary>
         /// 区县表（ID，区县名称）
         /// </summary>
-        public DataSet Comm(bool all)
+        public DataSet Comm(bool flag)
         {
             DataSet ds = new DataSet();
             ds.Tables.Add(Query("SELECT ID, 区县名称 FROM 区县 ORDER BY ID"));
