@@ -32,16 +32,22 @@ namespace 沉淀基金清理系统
         }
 
         /// <summary>
-        /// 执行SQL，values依次对应参数@p0、@p1……
+        /// SQL命令，values依次对应参数@p0、@p1……
         /// </summary>
+        private SqliteCommand Command(SqliteConnection conn, string sql, IList values)
+        {
+            SqliteCommand cmd = new SqliteCommand(sql, conn);
+            for (int i = 0; i < values.Count; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            return cmd;
+        }
+
         private void Execute(SqliteConnection conn, string sql, IList values)
         {
-            using (SqliteCommand cmd = new SqliteCommand(sql, conn))
+            using (SqliteCommand cmd = Command(conn, sql, values))
             {
-                for (int i = 0; i < values.Count; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
                 cmd.ExecuteNonQuery();
             }
         }
@@ -70,12 +76,8 @@ namespace 沉淀基金清理系统
         private DataTable Query(string sql, params object[] values)
         {
             using (SqliteConnection conn = Open())
-            using (SqliteDataAdapter da = new SqliteDataAdapter(sql, conn))
+            using (SqliteDataAdapter da = new SqliteDataAdapter(Command(conn, sql, values)))
             {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    da.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-                }
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 return dt;
