@@ -78,12 +78,16 @@ public class JobTests : IDisposable
         Form form = Open("基金明细表ToolStripMenuItem_Click");
         DataGridView dagrid = Get<DataGridView>(form, "dagrid");
         dagrid.Rows.Add("2008-01-01", "社保中心", "收取", "养老", "2007", "12.5", "3", "上缴金额");
-        dagrid.Rows.Add("2008-02-01", "社保所", "支付", "失业", "2007", null, "", "其他");
+        dagrid.Rows.Add("2008-02-01", "社保所", "支付", "失业", "2007", null, "", null);
         FillPeople(form, "");
         Assert.Equal(1, Click(form, "btn_save_Click"));
         Assert.Empty(Rows("收取过程形成沉淀明细", "1").Rows);
 
+        // 第2行漏选：第1行已存入并移出表格，补选后再保存不重复
         FillPeople(form, "张三");
+        Assert.Equal(1, Click(form, "btn_save_Click"));
+        Assert.Single(Rows("收取过程形成沉淀明细", "1").Rows);
+        dagrid.Rows[0].Cells[7].Value = "其他";
         Assert.Equal(1, Click(form, "btn_save_Click"));
         DataTable saved = Rows("收取过程形成沉淀明细", "1");
         Assert.Equal(2, saved.Rows.Count);
@@ -103,6 +107,9 @@ public class JobTests : IDisposable
         dt.Rows[0]["沉淀及结存基金总额"] = "100";
         dt.Rows[0]["上缴金额"] = "10";
         dt.Rows[0]["清退金额"] = "5.5";
+        dt.Rows[1]["其他"] = "2";
+        Assert.Equal(0, Click(form, "btn_count_Click"));
+        Assert.True(save.Enabled);
         dt.Rows[1]["其他"] = "abc";
         Assert.Equal(1, Click(form, "btn_count_Click"));
         Assert.False(save.Enabled);
@@ -130,12 +137,14 @@ public class JobTests : IDisposable
         Form form = Open("清理ToolStripMenuItem_Click");
         DataGridView dagrid = Get<DataGridView>(form, "dagrid");
         dagrid.Rows.Add("社保中心", "养老", "100", "10", "x", null, "", "1");
-        dagrid.Rows.Add("职介中心", "失业", "50", "", "", "", "", "");
+        dagrid.Rows.Add("职介中心", null, "50", "", "", "", "", "");
         FillPeople(form, "张三");
         Assert.Equal(1, Click(form, "btn_save_Click"));
         Assert.Empty(Rows("保险及结存明细", "1").Rows);
 
         dagrid.Rows[0].Cells[4].Value = "5";
+        Assert.Equal(1, Click(form, "btn_save_Click"));
+        dagrid.Rows[0].Cells[1].Value = "失业";
         Assert.Equal(1, Click(form, "btn_save_Click"));
         DataTable saved = Rows("保险及结存明细", "1");
         Assert.Equal(2, saved.Rows.Count);
@@ -152,12 +161,14 @@ public class JobTests : IDisposable
         DataGridView dagrid = Get<DataGridView>(form, "dagrid");
         Get<ComboBox>(form, "com_comm").SelectedIndex = 1;
         dagrid.Rows.Add("养老", "2007", "8.5", "3");
-        dagrid.Rows.Add("医疗", "2006", "x", "");
+        dagrid.Rows.Add(null, "2006", "x", "");
         FillPeople(form, "张三");
         Assert.Equal(1, Click(form, "btn_save_Click"));
         Assert.Empty(Rows("保险补助年度结存明细", "2").Rows);
 
         dagrid.Rows[1].Cells[2].Value = "";
+        Assert.Equal(1, Click(form, "btn_save_Click"));
+        dagrid.Rows[0].Cells[0].Value = "医疗";
         Assert.Equal(1, Click(form, "btn_save_Click"));
         DataTable saved = Rows("保险补助年度结存明细", "2");
         Assert.Equal(2, saved.Rows.Count);
@@ -211,7 +222,9 @@ public class JobTests : IDisposable
     public void 查询及修改_只列所选区县_修改保存后读回(string menu, string table, string column)
     {
         Seed(table);
+        Get<Panel>(main, "panel1").Visible = true;// 看过帮助后
         Form form = Open(menu);
+        Assert.False(Get<Panel>(main, "panel1").Visible);
         Get<ComboBox>(form, "com_comm").SelectedIndex = 1;
         Click(form, "btn_chaxun_Click");
         DataTable dt = (DataTable)Get<DataGridView>(form, "dagrid").DataSource;

@@ -164,12 +164,14 @@ namespace 沉淀基金清理系统.luru
 		private void btn_luru_Click(object sender, EventArgs e)
 		{
 			this.bind();
+			// Newly loaded rows are not yet recalculated.
+			this.btn_save.Enabled = false;
 		}
 
 		/// <summary>
 		/// Prepares the grid for HuiZongResault. Blank cells are written back as "0", and every
 		/// other cell must parse as a float. A non-numeric cell, or a grid never loaded through 录入,
-		/// lands in the catch and leaves 保存 disabled.
+		/// lands in the catch and disables 保存.
 		/// </summary>
 		private void btn_count_Click(object sender, EventArgs e)
 		{
@@ -204,6 +206,7 @@ namespace 沉淀基金清理系统.luru
 			}
 			catch (Exception)
 			{
+				this.btn_save.Enabled = false;
 				MessageBox.Show("数据格式错误！");
 			}
 		}

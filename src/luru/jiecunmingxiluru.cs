@@ -109,9 +109,12 @@ namespace 沉淀基金清理系统.luru
                     operation.InsertJieCunMingXi(Get_InsertData(i));
                     a = "保存成功！";
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("第" + (i + 1) + "行有漏选项！");
+                    // 前面各行已保存，移出表格，再保存时不会重复
+                    for (int j = 0; j < i; j++)
+                        dagrid.Rows.RemoveAt(0);
+                    MessageBox.Show("第" + (i + 1) + "行" + (ex is NullReferenceException ? "有漏选项！" : "保存失败！" + ex.Message) + (i > 0 ? "前" + i + "行已保存，已移出表格。" : ""));
                     return;
                 }
             }

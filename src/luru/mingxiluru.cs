@@ -163,7 +163,7 @@ namespace 沉淀基金清理系统.luru
                     try
                     {
                         // Rows are inserted one at a time. After a failure, rows before it have
-                        // already been passed to InsertMingXi.
+                        // already been saved, so they leave the grid and are not saved again.
                         operation.InsertMingXi(Get_InsertData(i));
                         a = "保存成功！";
                     }
@@ -171,7 +171,11 @@ namespace 沉淀基金清理系统.luru
                     {
                         a = "保存失败！";
                         err = i + 1;//行索引从0开始,需要加1
-                        MessageBox.Show("第" + err + "行有漏选项！");
+                        for (int j = 0; j < i; j++)
+                        {
+                            dagrid.Rows.RemoveAt(0);
+                        }
+                        MessageBox.Show("第" + err + "行" + (sa is NullReferenceException ? "有漏选项！" : a + sa.Message) + (i > 0 ? "前" + i + "行已保存，已移出表格。" : ""));
                         break;
                     }
                 }
