@@ -293,15 +293,14 @@ namespace 沉淀基金清理系统
             Microsoft.Office.Interop.Word.ApplicationClass oWord = new Microsoft.Office.Interop.Word.ApplicationClass();
             Document oDoc = null;
             object oMissing = System.Reflection.Missing.Value;
-            object isVisible = System.Windows.Forms.Application.StartupPath +
+            object oFileName = System.Windows.Forms.Application.StartupPath +
                            "\\沉淀基金清理系统使用手册.doc";
             object oReadOnly = false;
-            object oResume = true;
-            object oNullobj = 0;
-            oDoc = oWord.Documents.Open(ref isVisible, ref oMissing,
+            object oVisible = true;
+            oDoc = oWord.Documents.Open(ref oFileName, ref oMissing,
                                         ref oReadOnly, ref oMissing, ref oMissing, ref oMissing,
                                         ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                                        ref oMissing, ref oResume, ref oMissing, ref oMissing,
+                                        ref oMissing, ref oVisible, ref oMissing, ref oMissing,
                                         ref oMissing, ref oMissing);
             // Copying the whole document puts its text on the system clipboard, replacing whatever
             // the user had copied there.
