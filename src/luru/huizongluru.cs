@@ -103,8 +103,7 @@ namespace 沉淀基金清理系统.luru
 		private void bind()
 		{
 			// The district and period chosen here select which summary rows the grid edits.
-			DataTable dataSource = this.operation.HuiZong(this.com_comm.SelectedValue.ToString().Trim(), this.com_year.SelectedItem.ToString());
-			this.dagrid.DataSource = dataSource;
+			this.dagrid.DataSource = this.operation.HuiZong(this.com_comm.SelectedValue.ToString().Trim(), this.com_year.SelectedItem.ToString());
 		}
 
 		/// <summary>
@@ -115,23 +114,19 @@ namespace 沉淀基金清理系统.luru
 		private string datacheck()
 		{
 			string result = "";
-			bool flag = !(this.txt_fuzeren.Text == "");
-			if (!flag)
+			if (this.txt_fuzeren.Text == "")
 			{
 				result = "负责人不能为空！";
 			}
-			flag = !(this.txt_shenheren.Text == "");
-			if (!flag)
+			if (this.txt_shenheren.Text == "")
 			{
 				result = "审核人不能为空！";
 			}
-			flag = !(this.txt_tianbiaoren.Text == "");
-			if (!flag)
+			if (this.txt_tianbiaoren.Text == "")
 			{
 				result = "填表人不能为空！";
 			}
-			flag = !(this.txt_name.Text == "");
-			if (!flag)
+			if (this.txt_name.Text == "")
 			{
 				result = "单位名称不能为空！";
 			}
@@ -177,28 +172,22 @@ namespace 沉淀基金清理系统.luru
 		{
 			try
 			{
-				float num = 0f;
 				DataTable dataTable = (DataTable)this.dagrid.DataSource;
-				int num2 = 0;
-				while (num2 < dataTable.Rows.Count)
+				for (int row = 0; row < dataTable.Rows.Count; row++)
 				{
-					int num3 = 0;
-					while (num3 < dataTable.Columns.Count)
+					for (int column = 0; column < dataTable.Columns.Count; column++)
 					{
-						bool flag = !(dataTable.Rows[num2][num3].ToString() == "");
-						if (!flag)
+						if (dataTable.Rows[row][column].ToString() == "")
 						{
-							dataTable.Rows[num2][num3] = "0";
+							dataTable.Rows[row][column] = "0";
 						}
 						else
 						{
 							// The parse is here only so that bad input throws before the totals
 							// are recalculated.
-							num = float.Parse(dataTable.Rows[num2][num3].ToString());
+							float.Parse(dataTable.Rows[row][column].ToString());
 						}
-						num3++;
 					}
-					num2++;
 				}
 				this.dagrid.DataSource = this.operation.HuiZongResault(dataTable);
 				// Saving is possible only after a successful recalculation.
@@ -243,8 +232,7 @@ namespace 沉淀基金清理系统.luru
 		{
 			// This unit type hides the district picker. A district value is still read from the
 			// hidden box when saving.
-			bool flag = this.com_fenlei.SelectedItem.ToString().Trim() == "市属、原行业代办机构";
-			if (flag)
+			if (this.com_fenlei.SelectedItem.ToString().Trim() == "市属、原行业代办机构")
 			{
 				this.com_comm.Visible = false;
 				this.label2.Visible = false;
@@ -258,8 +246,7 @@ namespace 沉淀基金清理系统.luru
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
