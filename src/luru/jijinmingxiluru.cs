@@ -95,13 +95,13 @@ namespace 沉淀基金清理系统.luru
                 MessageBox.Show(errmsg);
                 return;
             }
-            string a = "";
+            string msg = "";
             for (int i = 0; i < dagrid.Rows.Count - 1; i++)
             {
                 try
                 {
                     operation.InsertJiJinMingXi(Get_InsertData(i));
-                    a = "保存成功！";
+                    msg = "保存成功！";
                 }
                 catch (Exception ex)
                 {
@@ -112,9 +112,9 @@ namespace 沉淀基金清理系统.luru
                     return;
                 }
             }
-            if (a == "保存成功！")
+            if (msg == "保存成功！")
             {
-                MessageBox.Show(a);
+                MessageBox.Show(msg);
             }
         }
 

@@ -45,7 +45,7 @@ namespace 沉淀基金清理系统.luru
                     }
 
 
-                    double a = double.Parse(dagrid.Rows[i].Cells[5].Value.ToString());
+                    double.Parse(dagrid.Rows[i].Cells[5].Value.ToString());
                 }
                 catch (Exception ex)//匹配异常名称为ex
                 {
@@ -59,7 +59,7 @@ namespace 沉淀基金清理系统.luru
                     {
                         dagrid.Rows[i].Cells[6].Value = "0";
                     }
-                    int b = int.Parse(dagrid.Rows[i].Cells[6].Value.ToString());
+                    int.Parse(dagrid.Rows[i].Cells[6].Value.ToString());
                 }
                 catch (Exception ex)
                 {
@@ -156,7 +156,7 @@ namespace 沉淀基金清理系统.luru
         {
             if (CheckResault())
             {                
-                string a = "";
+                string msg = "";
                 int err = 0;
                 for (int i = 0; i < dagrid.Rows.Count - 1; i++)//注意一下这个地方，最后一行是空的，保存的时候要去掉
                 {
@@ -165,24 +165,24 @@ namespace 沉淀基金清理系统.luru
                         // Rows are inserted one at a time. After a failure, rows before it have
                         // already been saved, so they leave the grid and are not saved again.
                         operation.InsertMingXi(Get_InsertData(i));
-                        a = "保存成功！";
+                        msg = "保存成功！";
                     }
-                    catch (Exception sa)
+                    catch (Exception ex)
                     {
-                        a = "保存失败！";
+                        msg = "保存失败！";
                         err = i + 1;//行索引从0开始,需要加1
                         for (int j = 0; j < i; j++)
                         {
                             dagrid.Rows.RemoveAt(0);
                         }
-                        MessageBox.Show("第" + err + "行" + (sa is NullReferenceException ? "有漏选项！" : a + sa.Message) + (i > 0 ? "前" + i + "行已保存，已移出表格。" : ""));
+                        MessageBox.Show("第" + err + "行" + (ex is NullReferenceException ? "有漏选项！" : msg + ex.Message) + (i > 0 ? "前" + i + "行已保存，已移出表格。" : ""));
                         break;
                     }
                 }
-                // With no filled rows, a stays empty and no message appears.
-                if (a == "保存成功！")
+                // With no filled rows, msg stays empty and no message appears.
+                if (msg == "保存成功！")
                 {
-                    MessageBox.Show(a);
+                    MessageBox.Show(msg);
                 }              
             }
             else
