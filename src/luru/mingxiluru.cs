@@ -90,18 +90,18 @@ namespace 沉淀基金清理系统.luru
         /// <returns></returns>
         private bool CheckResault()
         {
-            bool retop = true;
+            bool result = true;
             // datacheck fills empty number cells with "0" as a side effect, so it must run before
             // any row is read for saving.
             if (datacheck() != "")
             {
-                retop = false;
+                result = false;
             }
             else
             {
-                retop = true;
+                result = true;
             }
-            return retop;
+            return result;
         }
 
         #endregion
